@@ -19,6 +19,13 @@ namespace calbeTia;
 public partial class StgRandBS : StgBase
 {
 	public StgRandBS() : base() { }
+	decimal _進場機率;
+	int _最多口數;
+	void Init()
+	{
+		_進場機率 = odb.Get(策略名稱, "進場機率");
+		_最多口數 = (int)odb.Get(策略名稱, "最多口數");
+	}
 	/// <summary>
 	/// 策略進場機率
 	/// </summary>

@@ -1,4 +1,5 @@
 using System.Text.Json;
+using System.Threading.Channels;
 using static System.Console;
 using galrozaUtility;
 using galrozaOrder;
@@ -48,4 +49,27 @@ public class ClsOrder
 	public int qty;
 	public decimal price;
 	public string orderId;
+}
+
+/// <summary>
+/// 策略基底
+/// </summary>
+public abstract class StgBase
+{
+	public string 策略名稱 => GetType().Name;
+	public Cls進出 進出 = new();
+	public Channel<QuoteEntry> 報價 = Channel.CreateUnbounded<QuoteEntry>();
+	public Task 執行;
+	protected Random mym = new();
+	public enum狀態 v狀態 => 進出.持有口數 > 0 ? enum狀態.作多 : 進出.持有口數 < 0 ? enum狀態.作空 : enum狀態.空手;
+
+	public virtual void Start()
+	{
+		執行 = Task.Run(async () => {
+			await foreach (var qe in 報價.Reader.ReadAllAsync())
+				await ExecQuote(qe);
+		});
+	}
+
+	public abstract Task ExecQuote(QuoteEntry qe);
 }
