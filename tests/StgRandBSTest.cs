@@ -15,6 +15,7 @@ public class StgRandBSTest
 		stg.報價.Writer.Complete();
 		await stg.執行;
 		Assert.AreNotEqual(0, stg.進出.委託單.Count);
+		Assert.AreEqual(stg.進出.持有口數, stg.進出.委託單.Sum(o => o.qty));
 		Assert.IsTrue(Math.Abs(stg.進出.持有口數) <= 3);
 	}
 
