@@ -6,15 +6,18 @@ namespace tests;
 public class StgRandBSTest
 {
 	[TestMethod]
-	public async Task 報價轉委託()
+	[DataRow(100, 3)]
+	[DataRow(0, 3)]
+	[DataRow(100, -1)]
+	public async Task 報價轉委託(int p, int t)
 	{
-		var stg = new StgRandBS { 最多口數 = 3 };
+		var stg = new StgRandBS { 進場機率 = p, 最多口數 = t };
 		stg.Start();
 		for (var i = 0; i < 20; i++)
 			await stg.報價.Writer.WriteAsync(new QuoteEntry { symbol = "BTCUSDT", price = i });
 		stg.報價.Writer.Complete();
 		await stg.執行;
-		Assert.AreNotEqual(0, stg.進出.委託單.Count);
+		Assert.AreEqual(p * t > 0, stg.進出.委託單.Count > 0);
 		Assert.AreEqual(stg.進出.持有口數, stg.進出.委託單.Sum(o => o.qty));
 		Assert.IsTrue(Math.Abs(stg.進出.持有口數) <= 3);
 	}

@@ -3,7 +3,7 @@ using calbeTia;
 namespace galrozaTraders;
 
 /// <summary>
-/// 程式進入點; 標準輸入的 "SYMBOL PRICE" 行代替交易所的報價
+/// 程式進入點
 /// </summary>
 class Program
 {
@@ -15,11 +15,10 @@ class Program
 			stg.最多口數 = int.Parse(args[1]);
 		}
 		stg.Start();
-		string line;
-		while ((line = Console.ReadLine()) != null) {
+		while (Console.ReadLine() is { } line) {
 			var f = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			if (f.Length == 2 && decimal.TryParse(f[1], out var price))
-				await stg.報價.Writer.WriteAsync(new QuoteEntry { timestamp = DateTime.Now, symbol = f[0], price = price });
+				await stg.報價.Writer.WriteAsync(new QuoteEntry { symbol = f[0], price = price });
 		}
 		stg.報價.Writer.Complete();
 		await stg.執行;
