@@ -16,7 +16,7 @@ public class Cls進出
 		if (qty != 持有口數) {
 			var o = new ClsOrder { coin = symbol, qty = qty - 持有口數, price = price };
 			委託單.Add(o);
-			ddd.WriteLineQQ($"[下單] {o.coin} {o.qty} @ {o.price}");
+			Log.WriteLine($"[下單] {o.coin} {o.qty} @ {o.price}");
 			持有口數 = qty;
 		}
 		return Task.CompletedTask;

@@ -55,7 +55,7 @@ public partial class StgRandBS : StgBase
 	public override void Start()
 	{
 		Init();
-		ddd.WriteLineQQ("[策略] 開始執行隨機交易策略!\n");
+		Log.WriteLine("[策略] 開始執行隨機交易策略!\n");
 		base.Start();
 	}
 
