@@ -61,12 +61,12 @@ public partial class StgRandBS : StgBase
 
 	public override async Task ExecQuote(QuoteEntry qe)
 	{
-		if (mym.NextDouble() * 100 >= (double)進場機率)
+		if (rnd.NextDouble() * 100 >= (double)進場機率)
 			return;
-		var r = mym.NextDouble();
+		var r = rnd.NextDouble();
 		var t = Math.Max(0, 最多口數);
 		var pp = v狀態 == enum狀態.作多 ? 1 : -1;
-		var p2 = mym.Next(Math.Min(1, t), t + 1);
+		var p2 = rnd.Next(Math.Min(1, t), t + 1);
 		if (r >= 0.33d) {
 			if (r <= 0.66d && (pp == 1)) {
 				p2 = t - pp * p2;

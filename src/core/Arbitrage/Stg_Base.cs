@@ -60,7 +60,7 @@ public abstract class StgBase
 	public Cls進出 進出 = new();
 	public Channel<QuoteEntry> 報價 = Channel.CreateUnbounded<QuoteEntry>();
 	public Task 執行;
-	protected Random mym = new();
+	protected Random rnd = new();
 	public enum狀態 v狀態 => 進出.持有口數 > 0 ? enum狀態.作多 : 進出.持有口數 < 0 ? enum狀態.作空 : enum狀態.空手;
 
 	public virtual void Start()
