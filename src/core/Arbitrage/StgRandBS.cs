@@ -45,7 +45,7 @@ public partial class StgRandBS : StgBase
 	public int 最多口數 {
 		get => _最多口數;
 		set {
-			if (value < -100m || value > 100m)
+			if (value < -100 || value > 100)
 				return;
 			_最多口數 = value;
 			odb.BulkSet(base.策略名稱, "最多口數", value);
