@@ -65,16 +65,16 @@ public partial class StgRandBS : StgBase
 			return;
 		var r = rnd.NextDouble();
 		var t = Math.Max(0, 最多口數);
-		var pp = v狀態 == enum狀態.作多 ? 1 : -1;
-		var p2 = rnd.Next(Math.Min(1, t), t + 1);
+		var dir = v狀態 == enum狀態.作多 ? 1 : -1;
+		var qty = rnd.Next(Math.Min(1, t), t + 1);
 		if (r >= 0.33d) {
-			if (r <= 0.66d && (pp == 1)) {
-				p2 = t - pp * p2;
+			if (r <= 0.66d && (dir == 1)) {
+				qty = t - dir * qty;
 			}
 		}
 		else {
-			p2 = -p2;
+			qty = -qty;
 		}
-		await 進出.設定持有口數(qe.symbol, qe.price, p2);
+		await 進出.設定持有口數(qe.symbol, qe.price, qty);
 	}
 }
